@@ -94,18 +94,13 @@ public class EntityTests
         Assert.NotEqual<ValueObject>(new Price(5m, "EUR"), money);
         Assert.True(money != new Money(5m, "USD"));
         Assert.Equal("Money(5, EUR)", money.ToString());
+        Assert.NotEqual(new Pair("a", "b"), new Pair("b", "a"));
+        Assert.Equal("Pair(null, b)", new Pair(null, "b").ToString());
     }
 
     private sealed class Pair(object? first, object? second) : ValueObject
     {
         public override IEnumerable<object?> GetEqualityComponents() { yield return first; yield return second; }
-    }
-
-    [Fact]
-    public void ValueObject_OrderOfComponentsMatters()
-    {
-        Assert.NotEqual(new Pair("a", "b"), new Pair("b", "a"));
-        Assert.Equal("Pair(null, b)", new Pair(null, "b").ToString());
     }
 
     [Fact]

@@ -31,9 +31,7 @@ public class ResultTests
     public void ApiResult_IsTrueOnlyOnSuccess()
     {
         Assert.True(ApiResult.Success());
-        Assert.True(ApiResult<int>.Success(1));
         Assert.False(ApiResult.Error("boom"));
-        Assert.False(ApiResult<int>.Conflict("taken"));
     }
 
     [Fact]

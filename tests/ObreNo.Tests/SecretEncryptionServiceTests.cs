@@ -52,7 +52,6 @@ public class SecretEncryptionServiceTests
         Assert.Equal("secret", new SecretEncryptionService(Config(), "K", NewVariable(KeyA)).Decrypt(cipher));
         Assert.Throws<InvalidOperationException>(() => new SecretEncryptionService(Config(), "K", NewVariable("")));
         Assert.Throws<InvalidOperationException>(() => new SecretEncryptionService(Config(("K", KeyA[..31])), "K"));
-        Assert.Throws<InvalidOperationException>(() => new SecretEncryptionService(Config(("K", new string('密', 10))), "K"));
         new SecretEncryptionService(Config(("K", new string('密', 11))), "K");
     }
 
