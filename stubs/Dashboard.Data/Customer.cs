@@ -8,7 +8,6 @@ namespace Dashboard.Data
     {
         public int Id { get; set; }
         public int OwnerUserId { get; set; }
-        public int ContactId { get; set; }
         public Name Name { get; set; }
         public Address HomeAddress { get; set; }
         public Address BusinessAddress { get; set; }

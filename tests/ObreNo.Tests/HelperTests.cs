@@ -70,6 +70,12 @@ public class HelperTests
         Assert.InRange(SnowflakeIdGenerator.ExtractTimestampFromId(ids[0]), before, DateTimeOffset.UtcNow);
         Assert.Equal(2, (ids[0] >> 12) & 31);
         Assert.Equal(1, (ids[0] >> 17) & 31);
+
+        generator.DatacenterId = 3;
+        generator.WorkerId = 4;
+        var id = generator.NextId();
+        Assert.Equal(4, (id >> 12) & 31);
+        Assert.Equal(3, (id >> 17) & 31);
     }
 
     [Fact]
@@ -77,6 +83,10 @@ public class HelperTests
     {
         Assert.Equal("workerId", Assert.Throws<ArgumentOutOfRangeException>(() => new SnowflakeIdGenerator(0, 32)).ParamName);
         Assert.Equal("datacenterId", Assert.Throws<ArgumentOutOfRangeException>(() => new SnowflakeIdGenerator(-1, 0)).ParamName);
+        var generator = new SnowflakeIdGenerator(1, 2);
+        Assert.Throws<ArgumentOutOfRangeException>(() => generator.WorkerId = 32);
+        Assert.Throws<ArgumentOutOfRangeException>(() => generator.DatacenterId = -1);
+        Assert.Equal((1, 2), (generator.DatacenterId, generator.WorkerId));
     }
 
     [Fact]
@@ -103,6 +113,7 @@ public class HelperTests
         Assert.Matches("^USR[0-9]+$", UserIdHelper.GenerateUserId());
         Assert.Matches("^U[0-9A-Za-z]{6}$", UserIdHelper.GenerateUserIdShort(6, "U"));
         Assert.Matches("^[0-9A-Za-z]{1,11}$", UserIdHelper.GenerateUserIdShort());
+        Assert.Equal(100, Enumerable.Range(0, 100).Select(_ => UserIdHelper.GenerateUserIdShort(6)).Distinct().Count());
         var member = UserIdHelper.GenerateMemberNumber("VIP");
         Assert.Matches("^VIP[0-9]{14}$", member);
         Assert.Equal(DateTime.UtcNow.ToString("yyyyMMdd"), member.Substring(3, 8));

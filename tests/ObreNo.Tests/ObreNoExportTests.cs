@@ -11,7 +11,6 @@ public class ObreNoExportTests
     {
         Id = 7,
         OwnerUserId = 42,
-        ContactId = 8,
         Name = new Name { FirstName = "Ann", LastName = "Lee" },
         EMailAddress1 = new EMail { EMailAddress = "ann@example.com" },
         Spouse = new RelatedContact { ContactId = 99, FirstName = "Bob" },
@@ -54,7 +53,7 @@ public class ObreNoExportTests
         Assert.Equal("00000042-0001-0000-0000-000000000007", contact.id);
         Assert.Equal("00000042-0004-0000-0000-000000000007", scenario.id);
         Assert.Equal("00000042-0002-0000-0000-000000000001", policy.id);
-        Assert.Equal("00000007-0005-0000-0000-000000000002", asset.id);
+        Assert.Equal("00000042-0005-0000-0000-000000000002", asset.id);
         Assert.Equal(contact.id, scenario.contactRefId);
         Assert.Equal(scenario.id, policy.scenarioRefId);
         Assert.Equal(scenario.id, asset.scenarioRefId);
@@ -105,6 +104,7 @@ public class ObreNoExportTests
         var customer = NewCustomer();
         customer.RelatedContacts = new List<RelatedContact> { new RelatedContact { FirstName = "Cy", CalculatedJobYears = 3 } };
         Assert.Equal("Bob", ExportContact(customer).Indiv2FirstName);
+        Assert.Equal(99, customer.Spouse!.ContactId);
 
         customer.Spouse = null;
         var contact = ExportContact(customer);
@@ -165,7 +165,7 @@ public class ObreNoExportTests
     [Theory]
     [InlineData("Joint Tenants", 99, 1, "2")]
     [InlineData(null, 7, 1, "0")]
-    [InlineData(null, 8, 1, "1")]
+    [InlineData(null, 99, 1, "1")]
     [InlineData(null, 7, 2, "-1")]
     public void Policy_OwnerCode(string? registration, int ownerContactId, int ownerType, string expected)
     {
@@ -174,7 +174,7 @@ public class ObreNoExportTests
 
     [Theory]
     [InlineData(7, "0")]
-    [InlineData(8, "1")]
+    [InlineData(99, "1")]
     [InlineData(null, "-1")]
     public void Policy_BeneficiaryCode(int? beneficiaryContactId, string expected)
     {
@@ -209,15 +209,15 @@ public class ObreNoExportTests
 
     [Theory]
     [InlineData(null, 0, "0", "6")]
-    [InlineData("Roth 401K", 8, "2", "6")]
+    [InlineData("Roth 401K", 99, "2", "6")]
     [InlineData("401K", 7, "1", "7")]
-    [InlineData("Simplified Employee Pension", 8, "2", "8")]
+    [InlineData("Simplified Employee Pension", 99, "2", "8")]
     [InlineData("IRA", 7, "1", "13")]
-    [InlineData("Education IRA", 8, "2", "14")]
+    [InlineData("Education IRA", 99, "2", "14")]
     [InlineData("Roth IRA", 7, "1", "9")]
-    [InlineData("Roth IRA", 8, "2", "10")]
+    [InlineData("Roth IRA", 99, "2", "10")]
     [InlineData("457", 7, "1", "17")]
-    [InlineData("457", 8, "2", "18")]
+    [InlineData("457", 99, "2", "18")]
     public void Asset_RegistrationGivesTaxCode_SpousalWhenTheRelatedContactOwnsIt(string? registration, int ownerContactId, string owner, string tax)
     {
         var asset = ExportAsset(NewAccount(1, 150, ownerContactId, registration: registration));

@@ -65,20 +65,40 @@ public sealed class SnowflakeIdGenerator
     private static readonly Lazy<SnowflakeIdGenerator> LazyInstance = new Lazy<SnowflakeIdGenerator>(() =>
     {
         // Every process on the same host name gets the same workerId. Together with datacenter 0,
-        // such processes can produce equal IDs.
+        // such processes can produce equal IDs unless each sets its own DatacenterId and WorkerId.
         long defaultWorkerId = ComputeDeterministicWorkerId(Environment.MachineName ?? string.Empty);
         return new SnowflakeIdGenerator(0L, defaultWorkerId, DefaultEpoch);
     });
 
     /// <summary>
-    /// 数据中心 ID
+    /// 数据中心 ID（0 到 31），可在 bootstrap 中为 <see cref="Instance"/> 设置
     /// </summary>
-    public long DatacenterId { get; }
+    public long DatacenterId
+    {
+        get => _datacenterId;
+        set
+        {
+            if (value < 0 || value > MaxDatacenterId)
+                throw new ArgumentOutOfRangeException(nameof(DatacenterId), $"datacenterId 必须在 0 到 {MaxDatacenterId} 之间");
+            _datacenterId = value;
+        }
+    }
+    private long _datacenterId;
 
     /// <summary>
-    /// 机器 ID
+    /// 机器 ID（0 到 31），可在 bootstrap 中为 <see cref="Instance"/> 设置
     /// </summary>
-    public long WorkerId { get; }
+    public long WorkerId
+    {
+        get => _workerId;
+        set
+        {
+            if (value < 0 || value > MaxWorkerId)
+                throw new ArgumentOutOfRangeException(nameof(WorkerId), $"workerId 必须在 0 到 {MaxWorkerId} 之间");
+            _workerId = value;
+        }
+    }
+    private long _workerId;
 
     /// <summary>
     /// 起始时间戳（毫秒）

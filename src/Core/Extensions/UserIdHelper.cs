@@ -29,9 +29,9 @@ public static class UserIdHelper
         // characters.
         string encoded = ToBase62((ulong)_snowflake.NextId());
 
-        // 超出指定长度时截断
+        // 超出指定长度时只保留末尾（低位）字符，其中含序列号，短时间内多次调用仍不重复
         if (length > 0 && encoded.Length > length)
-            encoded = encoded.Substring(0, length);
+            encoded = encoded.Substring(encoded.Length - length);
 
         return string.IsNullOrEmpty(prefix) ? encoded : prefix + encoded;
     }

@@ -78,7 +78,6 @@ namespace Dashboard.Plugins.ObreNo
             }
             if (relatedContact != null)
             {
-                relatedContact.ContactId = customer.ContactId;
                 basicData.Indiv2FirstName = relatedContact.FirstName;
                 basicData.Indiv2LastName = relatedContact.LastName;
                 basicData.Indiv2MiddleInitial = relatedContact.MiddleName;
@@ -223,7 +222,7 @@ namespace Dashboard.Plugins.ObreNo
                     SilverDataSetAsset asset = new SilverDataSetAsset();
                     // These ids share the ObjectType.Asset group, so they cannot collide with
                     // policy ids for the same account.
-                    asset.id = GuidFromID(account.Id, ObjectType.Asset, customer.Id);
+                    asset.id = GuidFromID(account.Id, ObjectType.Asset, customer.OwnerUserId);
                     asset.scenarioRefId = scenario.id;
                     // The name is "Company-Description", or just the description when there is no
                     // company.
@@ -342,8 +341,8 @@ namespace Dashboard.Plugins.ObreNo
                 formatted += phoneNumber.Substring(3,3) + "-";
             else if (phoneNumber.Length > 3)
                 formatted += phoneNumber.Substring(3);
-            if (phoneNumber.Length > 9)
-                formatted += phoneNumber.Substring(6, 4);
+            if (phoneNumber.Length > 7)
+                formatted += phoneNumber.Substring(6, Math.Min(phoneNumber.Length - 6, 4));
             if (phoneNumber.Length > 10)
                 formatted += " x " + phoneNumber.Substring(10);
             return formatted;
