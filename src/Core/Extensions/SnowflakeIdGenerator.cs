@@ -170,7 +170,7 @@ public sealed class SnowflakeIdGenerator
     /// </summary>
     public long NextId()
     {
-        long current, noww, sequence, newState;
+        long current, now, sequence, newState;
         do
         {
             // Timestamp and sequence are read as one 64-bit word. A CAS on that word publishes
@@ -181,28 +181,28 @@ public sealed class SnowflakeIdGenerator
 
             // Each retry reads the clock again, so a thread that loses the CAS uses the newer
             // time.
-            noww = TimeGen();
+            now = TimeGen();
 
             // Clock backward: tolerate small drifts (<= 10ms), reject large ones
-            if (noww < lastTimestamp)
+            if (now < lastTimestamp)
             {
-                long drift = lastTimestamp - noww;
+                long drift = lastTimestamp - now;
                 // A backward step of up to 10 ms is absorbed by spinning past the last timestamp.
                 // A larger step throws instead of issuing an ID that could repeat.
                 if (drift <= ClockBackwardToleranceMs)
                 {
-                    noww = TilNextMillis(lastTimestamp);
+                    now = TilNextMillis(lastTimestamp);
                 }
                 else
                 {
                     throw new InvalidOperationException(
                         $"时钟回拨 {drift}ms 超过容忍阈值 {ClockBackwardToleranceMs}ms，" +
-                        $"当前时间 {noww} 小于上次生成时间 {lastTimestamp}。" +
+                        $"当前时间 {now} 小于上次生成时间 {lastTimestamp}。" +
                         $"请检查系统时间是否被手动调整。");
                 }
             }
 
-            if (lastTimestamp == noww)
+            if (lastTimestamp == now)
             {
                 // Same millisecond -> increment sequence
                 sequence = (lastSequence + 1) & SequenceMask;
@@ -211,7 +211,7 @@ public sealed class SnowflakeIdGenerator
                 if (sequence == 0)
                 {
                     // Exhausted sequence for this ms, wait for next ms
-                    noww = TilNextMillis(lastTimestamp);
+                    now = TilNextMillis(lastTimestamp);
                     sequence = 0;
                 }
             }
@@ -222,12 +222,12 @@ public sealed class SnowflakeIdGenerator
             }
 
             // The state keeps the absolute time in milliseconds, not the time since the epoch.
-            newState = PackState(noww, sequence);
+            newState = PackState(now, sequence);
         } while (System.Threading.Interlocked.CompareExchange(ref _state, newState, current) != current);
 
-        // The ID is built only after the CAS succeeds, so noww and sequence match the state this
+        // The ID is built only after the CAS succeeds, so now and sequence match the state this
         // thread published.
-        long id = ((noww - Epoch) << TimestampLeftShift)
+        long id = ((now - Epoch) << TimestampLeftShift)
                | (DatacenterId << DatacenterIdShift)
                | (WorkerId << WorkerIdShift)
                | sequence;
