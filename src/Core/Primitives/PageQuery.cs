@@ -8,13 +8,13 @@ public class PageQuery
     /// <summary>
     /// Timestamps are counted in milliseconds from this fixed UTC origin.
     /// </summary>
-    private static readonly DateTimeOffset DEFINDTIME = new DateTimeOffset(2026, 1, 1, 0, 0, 0, TimeSpan.Zero);
+    private static readonly DateTimeOffset TimestampOrigin = new DateTimeOffset(2026, 1, 1, 0, 0, 0, TimeSpan.Zero);
     private int _pageIndex = 1;
     private int _pageSize = 20;
     /// <summary>
     /// 查询时间戳（自 2026-01-01 UTC 起的毫秒数）
     /// </summary>
-    public double Timestamp { get; set; } = (DateTimeOffset.UtcNow - DEFINDTIME).TotalMilliseconds;
+    public double Timestamp { get; set; } = (DateTimeOffset.UtcNow - TimestampOrigin).TotalMilliseconds;
     public int PageIndex
     {
         get => _pageIndex;
@@ -24,7 +24,7 @@ public class PageQuery
     /// <summary>
     /// 时间戳对应的时间
     /// </summary>
-    public DateTimeOffset PageTime => DEFINDTIME.AddMilliseconds(Timestamp);
+    public DateTimeOffset PageTime => TimestampOrigin.AddMilliseconds(Timestamp);
     public int PageSize
     {
         get => _pageSize;
@@ -40,6 +40,6 @@ public class PageQuery
     {
         // Later pages keep the first page's timestamp, so paging stays tied to one snapshot time.
         if (PageIndex == 1)
-            Timestamp = (DateTimeOffset.UtcNow - DEFINDTIME).TotalMilliseconds;
+            Timestamp = (DateTimeOffset.UtcNow - TimestampOrigin).TotalMilliseconds;
     }
 }
