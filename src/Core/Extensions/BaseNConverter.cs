@@ -125,9 +125,9 @@ public static class BaseNConverter
         if (neg) sb.Append('-');
 
         // currently digits are little-endian; reverse
-        var chars_arr = sb.ToString().ToCharArray();
-        Array.Reverse(chars_arr);
-        return new string(chars_arr);
+        var digits = sb.ToString().ToCharArray();
+        Array.Reverse(digits);
+        return new string(digits);
     }
 
     /// <summary>
