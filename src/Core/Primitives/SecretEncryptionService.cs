@@ -41,8 +41,7 @@ public class SecretEncryptionService
         if (raw.Length < 32)
         {
             // 抛出异常时用原始长度，不要切片后回报
-            var original_len = Encoding.UTF8.GetByteCount(value);
-            throw new InvalidOperationException($"加密密钥长度不足（当前 {original_len} 字节），需要至少 32 字节。请配置更长的密钥字符串，推荐使用 OpenSSL rand -base64 32 生成。");
+            throw new InvalidOperationException($"加密密钥长度不足（当前 {raw.Length} 字节），需要至少 32 字节。请配置更长的密钥字符串，推荐使用 OpenSSL rand -base64 32 生成。");
         }
         // Anything beyond 32 bytes is ignored, so two keys that share their first 32 bytes act as
         // the same key.
